@@ -69,7 +69,7 @@ namespace CSharp_DatabaseTools
             dto.Den = this.txtocoden.Text;
             dto.Maquanco = this.txtmaquanco.Text;
             dto.Hinhanh = this.txthinhanh.Text;
-            dto_bus.delete_DAO(dto);
+            dto_bus.delete_BUS(dto);
             this.loadlai();
         }
 

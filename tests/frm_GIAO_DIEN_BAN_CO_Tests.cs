@@ -19,8 +19,8 @@ namespace CSharp_DatabaseTools.Tests
         public void Dispose()
         {
             this.form.Dispose();
-            this.bus.delete_DAO(new GIAO_DIEN_BAN_CO_DTO { Maskin = "xunit-1" });
-            this.bus.delete_DAO(new GIAO_DIEN_BAN_CO_DTO { Maskin = "xunit-2" });
+            this.bus.delete_BUS(new GIAO_DIEN_BAN_CO_DTO { Maskin = "xunit-1" });
+            this.bus.delete_BUS(new GIAO_DIEN_BAN_CO_DTO { Maskin = "xunit-2" });
         }
 
         private DataGridView grid

@@ -23,7 +23,7 @@ namespace CSharp_DatabaseTools.BUS
             this.dao.insert_DAO(dto);
         }
 
-        public void delete_DAO(GIAO_DIEN_BAN_CO_DTO dto)
+        public void delete_BUS(GIAO_DIEN_BAN_CO_DTO dto)
         {
             this.dao.delete_DAO(dto);
         }
