@@ -81,8 +81,8 @@ namespace CSharp_DatabaseTools
             {
                 return;
             }
-            // These cell names must match the column names of the table from getAllBaiViet_BUS. A
-            // DBNull value turns into an empty string here.
+            // These cell names must match the column names of the table from
+            // getAllGiaoDienBanCo_BUS. A DBNull value turns into an empty string here.
             this.txtmaskin.Text = this.dgvgiaodienbanco.Rows[e.RowIndex].Cells["MaSkin"].Value.ToString();
             this.txtten.Text = this.dgvgiaodienbanco.Rows[e.RowIndex].Cells["Ten"].Value.ToString();
             this.txtthumbnai.Text = this.dgvgiaodienbanco.Rows[e.RowIndex].Cells["Thumbnail"].Value.ToString();
@@ -271,7 +271,7 @@ namespace CSharp_DatabaseTools
             this.txtmaquanco.Text = "";
             this.txthinhanh.Text = "";
             GIAO_DIEN_BAN_CO_BUS bus_gdbc = new GIAO_DIEN_BAN_CO_BUS("VI");
-            DataTable dt = bus_gdbc.getAllBaiViet_BUS();
+            DataTable dt = bus_gdbc.getAllGiaoDienBanCo_BUS();
             this.dgvgiaodienbanco.DataSource = dt;
         }
 

@@ -13,9 +13,9 @@ namespace CSharp_DatabaseTools.BUS
             this.dao = new GIAO_DIEN_BAN_CO_DAO(ketnoi);
         }
 
-        public DataTable getAllBaiViet_BUS()
+        public DataTable getAllGiaoDienBanCo_BUS()
         {
-            return this.dao.getAllBaiViet_DAO();
+            return this.dao.getAllGiaoDienBanCo_DAO();
         }
 
         public void insert_BUS(GIAO_DIEN_BAN_CO_DTO dto)

@@ -17,7 +17,7 @@ namespace CSharp_DatabaseTools.DAO
             this.chuoiketnoi = ConfigurationManager.ConnectionStrings[ketnoi].ConnectionString;
         }
 
-        public DataTable getAllBaiViet_DAO()
+        public DataTable getAllGiaoDienBanCo_DAO()
         {
             DataTable dt = new DataTable();
             using (MySqlConnection conn = new MySqlConnection(this.chuoiketnoi))
