@@ -199,7 +199,7 @@ namespace CSharp_DatabaseTools
             this.txtocoden.Name = "txtocoden";
             this.txtocoden.Size = new Size(0x8b, 20);
             this.txtocoden.TabIndex = 3;
-            this.txtocoden.TextChanged += new EventHandler(this.textBox5_TextChanged);
+            this.txtocoden.TextChanged += new EventHandler(this.txtocoden_TextChanged);
             this.txtmaquanco.Location = new Point(0x16d, 0x12f);
             this.txtmaquanco.Name = "txtmaquanco";
             this.txtmaquanco.Size = new Size(0x8b, 20);
@@ -275,7 +275,7 @@ namespace CSharp_DatabaseTools
             this.dgvgiaodienbanco.DataSource = dt;
         }
 
-        private void textBox5_TextChanged(object sender, EventArgs e)
+        private void txtocoden_TextChanged(object sender, EventArgs e)
         {
         }
     }
